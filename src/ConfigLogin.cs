@@ -52,10 +52,14 @@ namespace outlook2jira {
             CustomInitializeComponent();
         }
 
-        public ConfigLogin(System.Action updateDatagridView) {
+        public ConfigLogin(System.Action dataGridViewUpdateCallback) {
             InitializeComponent();
+            comboBoxDeploymentType.DataSource = new string[] {
+                Constants.COMBOBOX_ITEM_SERVER_DATACENTER,
+                Constants.COMBOBOX_ITEM_CLOUD
+            };
             CustomInitializeComponent();
-            _updateDatagridView = updateDatagridView;
+            _updateDatagridView = dataGridViewUpdateCallback;
             // Gray text marks the sample address as a placeholder, which `textBoxJiraUrl_Click`
             // clears on the first click.
             if (string.IsNullOrEmpty(textBoxJiraUrl.Text)) {
@@ -64,10 +68,10 @@ namespace outlook2jira {
             }
         }
 
-        public ConfigLogin(int index, System.Action updateDatagridView) {
+        public ConfigLogin(int index, System.Action dataGridViewUpdateCallback) {
             InitializeComponent();
             _index = index;
-            _updateDatagridView = updateDatagridView;
+            _updateDatagridView = dataGridViewUpdateCallback;
             comboBoxDeploymentType.DataSource = new string[] {
                 Constants.COMBOBOX_ITEM_SERVER_DATACENTER,
                 Constants.COMBOBOX_ITEM_CLOUD
@@ -251,6 +255,7 @@ namespace outlook2jira {
                         ApiToken = apiToken
                     },
                     IsJiraCloud = comboBoxDeploymentType.SelectedValue.ToString().Equals(Constants.COMBOBOX_ITEM_CLOUD),
+                    IsTokenAuth = checkBoxAccessToken.Checked,
                     JiraVersion = jiraVersion,
                     DeploymentType = jiraDeploymentType
                 };

@@ -23,6 +23,7 @@ using NLog.Targets;
 using outlook2jira.RemoteClient;
 using outlook2jira.Settings;
 using outlook2jira.Properties;
+using License = outlook2jira.RemoteClient.License;
 
 namespace outlook2jira
 {
