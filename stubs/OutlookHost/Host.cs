@@ -44,6 +44,12 @@ namespace OutlookHost {
             foreach (var line in ADXAddinModule.RegisteredLines()) {
                 var parts = line.Split('\t');
                 if (parts.Length < 2) continue;
+                // as Outlook does, the add-in's own folder resolves its dependencies
+                string dir = Path.GetDirectoryName(parts[0]);
+                AppDomain.CurrentDomain.AssemblyResolve += (s, e) => {
+                    string file = Path.Combine(dir, new AssemblyName(e.Name).Name + ".dll");
+                    return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+                };
                 var type = Assembly.LoadFrom(parts[0]).GetType(parts[1], true);
                 var module = (ADXAddinModule)Activator.CreateInstance(type);
                 module.Connect(app, version);
