@@ -25,9 +25,8 @@ grep -q "outlook2jira" "$OUTLOOK_STANDIN_HOME/addins.txt" 2>/dev/null || mono "$
 
 # Jira stand-in: http on 8080 (Server/Data Center), https on 8443 (Cloud)
 if ! (exec 3<>/dev/tcp/127.0.0.1/8080) 2>/dev/null; then
-  "$ROOT/stubs/jira/start.sh" 8080 8443 > "$OUTLOOK_STANDIN_HOME/jira.log" 2>&1 &
-  JIRA=$!
-  trap 'kill $JIRA 2>/dev/null' EXIT
+  # left running after the host closes, so the issues it holds in memory outlive a host restart
+  nohup "$ROOT/stubs/jira/start.sh" 8080 8443 > "$OUTLOOK_STANDIN_HOME/jira.log" 2>&1 &
   for i in $(seq 50); do grep -q ready "$OUTLOOK_STANDIN_HOME/jira.log" 2>/dev/null && break; sleep 0.2; done
 fi
 mono "$HOST" "$@"
