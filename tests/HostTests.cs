@@ -1,0 +1,147 @@
+// Jobs run as a user runs them: the add-in registered with and started in the Outlook stand-in
+// host, its controls clicked on a mail, against the Jira stand-in started on free ports.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Application = Microsoft.Office.Interop.Outlook.Application;
+using outlook2jira;
+using outlook2jira.Settings;
+using OutlookHost;
+using Xunit;
+
+public sealed class JiraStandIn : IDisposable {
+    readonly Process process;
+    public string Url { get; }
+
+    public JiraStandIn() {
+        string root = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "outlook2jira.slnx"))) root = Path.GetDirectoryName(root);
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        string stub = Path.Combine(root, "stubs", "jira");
+        process = Process.Start(new ProcessStartInfo("python3", $"\"{stub}/jira_stub.py\" --http {port} --data \"{stub}/data.json\"") {
+            UseShellExecute = false, RedirectStandardOutput = true });
+        process.StandardOutput.ReadLine(); // "ready"
+        Url = "http://localhost:" + port;
+    }
+
+    public string Get(string path) {
+        using (var web = new WebClient()) {
+            web.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("alice:alice-pw"));
+            return web.DownloadString(Url + path);
+        }
+    }
+
+    public void Dispose() { process.Kill(); }
+}
+
+public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
+    readonly JiraStandIn jira;
+    readonly O2JSettings settings = O2JSettings.Settings;
+    readonly string home = Path.Combine(Path.GetTempPath(), "o2j-host-" + Guid.NewGuid());
+    readonly HostForm host;
+
+    public HostTests(JiraStandIn jira) {
+        this.jira = jira;
+        Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_HOME", home);
+        string inbox = Path.Combine(home, "Mailbox", "Inbox");
+        Directory.CreateDirectory(inbox);
+        foreach (var subject in new[] { "Printer is broken", "Re: SUP-1 status" })
+            File.WriteAllText(Path.Combine(inbox, subject[0] + ".eml"), $"From: Carol <carol@example.com>\nTo: s@example.com\nSubject: {subject}\n\n{subject} - please look.\n");
+        Host.Register(typeof(Outlook2Jira).Assembly.Location, false);
+        settings.Servers.Clear();
+        var app = new Application(Path.Combine(home, "Mailbox"));
+        host = new HostForm(app, Host.LoadAddins(app, 16), 16, Host.ReadMails(inbox));
+        host.Show();
+        FormDriver.Messages.Clear();
+    }
+
+    public void Dispose() {
+        foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList()) form.Close();
+        for (int i = 0; i < 5; i++) { System.Threading.Thread.Sleep(20); System.Windows.Forms.Application.DoEvents(); }
+    }
+
+    int AddServer(string name, string password = "alice-pw", bool jemh = false) {
+        settings.Servers.Add(new Server { Name = name, Url = jira.Url, IsJemhActivated = jemh });
+        int i = settings.Servers.Count - 1;
+        settings.setJiraUsername("alice", i);
+        settings.setJiraPassword(password, i);
+        return i;
+    }
+
+    string[] Visible(ToolStripItemCollection items) {
+        return items.Cast<ToolStripItem>().Where(i => !(i is ToolStripSeparator)).Select(i => i.Text).ToArray();
+    }
+
+    void Click(int mail, string caption) {
+        host.MailList.Items[mail].Selected = true;
+        host.RefreshControls();
+        host.RibbonItems.First(i => i.Text == caption).PerformClick();
+    }
+
+    static T Open<T>() where T : Form { return System.Windows.Forms.Application.OpenForms.OfType<T>().Last(); }
+
+    [Fact]
+    public void StartShowsTheControlsAndTheVisibilityRulesFollowTheProfiles() {
+        Assert.Contains("Create issue", host.RibbonItems.Select(i => i.Text));
+        Assert.Contains("Connection settings", host.MainMenu.Items.Cast<ToolStripMenuItem>().SelectMany(f => f.DropDownItems.Cast<ToolStripItem>())
+            .OfType<ToolStripMenuItem>().SelectMany(t => t.DropDownItems.Cast<ToolStripItem>()).Select(i => i.Text));
+        AddServer("One");
+        Assert.Equal(new[] { "Create Jira issue", "Add as Jira comment" }, Visible(host.BuildContextMenu().Items));
+        AddServer("Two", jemh: true);
+        Assert.Equal(new[] { "Create Jira issue", "Add as Jira comment", "Forward to JEMH" }, Visible(host.BuildContextMenu().Items));
+        AddServer("Three", jemh: true);
+        var menu = host.BuildContextMenu().Items.OfType<ToolStripMenuItem>().ToArray();
+        Assert.Equal(3, menu.Length);
+        Assert.All(menu, m => Assert.True(m.HasDropDownItems));
+        menu[0].ShowDropDown();
+        Assert.Equal(new[] { "One", "Two", "Three" }, Visible(menu[0].DropDownItems));
+        menu[2].ShowDropDown();
+        Assert.Equal(new[] { "Two", "Three" }, Visible(menu[2].DropDownItems));
+    }
+
+    [Fact]
+    public void ClickWithIncompleteSettingsOpensConnectionSettings() {
+        settings.Servers.Add(new Server { Name = "Empty" });
+        Click(0, "Create issue");
+        Assert.IsType<ConfigProfiles>(Open<ConfigProfiles>());
+        Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<CreateIssueDialog>());
+    }
+
+    [Fact]
+    public void MailBecomesAnIssueAndAnEmptySummaryIsRefused() {
+        AddServer("Server");
+        Click(0, "Create issue");
+        var create = Open<CreateIssueDialog>();
+        var summary = FormDriver.Field<TextBox>(create, "textBoxSummary");
+        Assert.Equal("Printer is broken", summary.Text);
+        summary.Text = "";
+        using (FormDriver.Answer()) FormDriver.Click(create, "buttonCreate_Click");
+        Assert.Contains("Please enter a summary.", FormDriver.Messages.Last());
+        summary.Text = "Printer is broken";
+        using (FormDriver.Answer()) FormDriver.Click(create, "buttonCreate_Click");
+        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("SUP-"));
+        Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
+    }
+
+    [Fact]
+    public void MailBecomesACommentOfAnIssueAndAnUnknownKeyFails() {
+        AddServer("Server");
+        string key = new outlook2jira.RemoteClient.JiraRestClient("o2j", 0).CreateIssue("SUP", "1", "Existing", "");
+        Click(1, "Add comment");
+        var comment = Open<AddCommentDialog>();
+        FormDriver.Field<TextBox>(comment, "textBoxIssueKey").Text = "SUP-999";
+        using (FormDriver.Answer()) FormDriver.Click(comment, "buttonAdd_Click");
+        Assert.Contains("Issue does not exist", FormDriver.Messages.Last());
+        FormDriver.Field<TextBox>(comment, "textBoxIssueKey").Text = key;
+        using (FormDriver.Answer()) FormDriver.Click(comment, "buttonAdd_Click");
+        Assert.Contains("Re: SUP-1 status - please look.", jira.Get("/rest/api/2/issue/" + key));
+    }
+}
