@@ -144,4 +144,36 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         using (FormDriver.Answer()) FormDriver.Click(comment, "buttonAdd_Click");
         Assert.Contains("Re: SUP-1 status - please look.", jira.Get("/rest/api/2/issue/" + key));
     }
+
+    [Fact]
+    public void TestConnectionStoresServerInfoAndTheRefusedLicenceAndFailsForAWrongPassword() {
+        AddServer("Server");
+        AddServer("Wrong", "nope");
+        var profiles = new ConfigProfiles();
+        profiles.Show();
+        var grid = FormDriver.Field<DataGridView>(profiles, "dataGridViewProfiles");
+        using (FormDriver.Answer()) FormDriver.Click(profiles, "buttonTestConnection_Click");
+        Assert.Contains("Alice Example", FormDriver.Messages.Last());
+        Assert.Equal("9.12.2", settings.getJiraVersion(0));
+        Assert.Equal(Constants.APP_VERSION_NOT_AVAILABLE, settings.getOutlookIntegrationAppVersion(0));
+        Assert.Equal(Constants.LICENSE_INFO_NO_LICENSE, settings.getLicenseInfo(0));
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        using (FormDriver.Answer()) FormDriver.Click(profiles, "buttonTestConnection_Click");
+        Assert.Contains("Login of 'alice' failed", FormDriver.Messages.Last());
+    }
+
+    [Fact]
+    public void RequestsGoThroughTheCustomProxy() {
+        AddServer("Server");
+        settings.Servers[0].Url = "http://jira.invalid";
+        settings.NoProxy = false; settings.SystemProxy = false; settings.ProxyAddress = "127.0.0.1";
+        try {
+            settings.ProxyPort = jira.Url.Split(':').Last(); // the stand-in answers the proxied request itself
+            Assert.Contains("No such resource", Assert.ThrowsAny<Exception>(() => new outlook2jira.RemoteClient.JiraRestClient("o2j", 0).GetProjects()).Message);
+            settings.ProxyPort = "9";
+            Assert.DoesNotContain("No such resource", Assert.ThrowsAny<Exception>(() => new outlook2jira.RemoteClient.JiraRestClient("o2j", 0).GetProjects()).Message);
+        } finally {
+            settings.NoProxy = true;
+        }
+    }
 }
