@@ -65,15 +65,15 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
 
     public void Dispose() {
         foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList()) form.Close();
+        // under Mono the first message box after a form closes is skipped unless the closing is pumped first
         for (int i = 0; i < 5; i++) { System.Threading.Thread.Sleep(20); System.Windows.Forms.Application.DoEvents(); }
     }
 
-    int AddServer(string name, string password = "alice-pw", bool jemh = false) {
+    void AddServer(string name, string password = "alice-pw", bool jemh = false) {
         settings.Servers.Add(new Server { Name = name, Url = jira.Url, IsJemhActivated = jemh });
         int i = settings.Servers.Count - 1;
         settings.setJiraUsername("alice", i);
         settings.setJiraPassword(password, i);
-        return i;
     }
 
     string[] Visible(ToolStripItemCollection items) {
@@ -111,7 +111,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
     public void ClickWithIncompleteSettingsOpensConnectionSettings() {
         settings.Servers.Add(new Server { Name = "Empty" });
         Click(0, "Create issue");
-        Assert.IsType<ConfigProfiles>(Open<ConfigProfiles>());
+        Assert.NotEmpty(System.Windows.Forms.Application.OpenForms.OfType<ConfigProfiles>());
         Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<CreateIssueDialog>());
     }
 
