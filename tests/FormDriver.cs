@@ -43,7 +43,7 @@ static class FormDriver {
         return timer;
     }
 
-    static IEnumerable<Control> All(Control parent) {
+    public static IEnumerable<Control> All(Control parent) {
         foreach (Control c in parent.Controls) {
             yield return c;
             foreach (var child in All(c)) yield return child;

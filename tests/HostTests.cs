@@ -47,6 +47,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
     readonly O2JSettings settings = O2JSettings.Settings;
     readonly string home = Path.Combine(Path.GetTempPath(), "o2j-host-" + Guid.NewGuid());
     readonly HostForm host;
+    readonly Application app;
 
     public HostTests(JiraStandIn jira) {
         this.jira = jira;
@@ -57,7 +58,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
             File.WriteAllText(Path.Combine(inbox, subject[0] + ".eml"), $"From: Carol <carol@example.com>\nTo: s@example.com\nSubject: {subject}\n\n{subject} - please look.\n");
         Host.Register(typeof(Outlook2Jira).Assembly.Location, false);
         settings.Servers.Clear();
-        var app = new Application(Path.Combine(home, "Mailbox"));
+        app = new Application(Path.Combine(home, "Mailbox"));
         host = new HostForm(app, Host.LoadAddins(app, 16), 16, Host.ReadMails(inbox));
         host.Show();
         FormDriver.Messages.Clear();
@@ -81,6 +82,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
     }
 
     void Click(int mail, string caption) {
+        host.MailList.SelectedItems.Clear();
         host.MailList.Items[mail].Selected = true;
         host.RefreshControls();
         host.RibbonItems.First(i => i.Text == caption).PerformClick();
@@ -175,5 +177,57 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         } finally {
             settings.NoProxy = true;
         }
+    }
+
+    [Fact]
+    public void ForwardToTheDefaultJemhProfileMakesAnIssueAndAKeyInTheSubjectMakesAComment() {
+        AddServer("Server", jemh: true);
+        settings.setJEMHDefaultProfileId("1", 0);
+        new outlook2jira.RemoteClient.JiraRestClient("o2j", 0).CreateIssue("SUP", "1", "Existing", ""); // SUP-1 exists from here on
+        using (FormDriver.Answer()) Click(0, "Forward to JEMH");
+        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("SUP-"));
+        Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
+        using (FormDriver.Answer()) Click(1, "Forward to JEMH");
+        Assert.Contains("Comment added to SUP-1", FormDriver.Messages.Last());
+    }
+
+    [Fact]
+    public void ForwardWithoutDefaultAsksForTheJemhProfileAndAnUnreadableListShowsNoDialog() {
+        AddServer("Server", jemh: true);
+        using (FormDriver.Answer(handle: f => {
+            FormDriver.Field<ListBox>(f, "listBoxProfiles").SelectedIndex = 1;
+            // clicked after the tick, so that the timer answers the result's message box
+            f.BeginInvoke((Action)FormDriver.All(f).OfType<Button>().First(b => b.Text == "Forward").PerformClick);
+        })) Click(0, "Forward to JEMH");
+        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("DEV-"));
+        Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
+        settings.setJiraPassword("nope", 0);
+        Form shown = null;
+        using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) Click(0, "Forward to JEMH");
+        Assert.Contains("The JEMH profiles could not be read", FormDriver.Messages.Last());
+        Assert.Null(shown);
+    }
+
+    [Fact]
+    public void AdvancedSettingsKeepJemhActivationAndTheDefaultProfileAndAnUnreadableListShowsNoDialog() {
+        AddServer("Server");
+        AddServer("Wrong", "nope");
+        var profiles = new ConfigProfiles();
+        profiles.Show();
+        using (FormDriver.Answer(handle: f => {
+            FormDriver.Field<CheckBox>(f, "checkBoxJemhActivated").Checked = true;
+            FormDriver.Field<ComboBox>(f, "comboBoxJemhProfile").SelectedIndex = 2;
+            FormDriver.Click(f, "buttonSave_Click");
+        })) FormDriver.Click(profiles, "buttonSettings_Click");
+        settings.Servers.Clear();
+        StorageItemHandler.Instance.initializeProperties(app);
+        Assert.True(settings.isJemhActivated(0));
+        Assert.Equal("2", settings.getJEMHDefaultProfileId(0));
+        var grid = FormDriver.Field<DataGridView>(profiles, "dataGridViewProfiles");
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        Form shown = null;
+        using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) FormDriver.Click(profiles, "buttonSettings_Click");
+        Assert.Contains("The JEMH profiles could not be read", FormDriver.Messages.Last());
+        Assert.Null(shown);
     }
 }
