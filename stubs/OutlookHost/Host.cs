@@ -96,6 +96,12 @@ namespace OutlookHost {
                 Register(args[1], args[0] == "--unregister");
                 return 0;
             }
+            // as Add-in Express does, the add-ins run in an AppDomain based in the add-in's folder, where its NLog.config lies
+            string addinDir = ADXAddinModule.RegisteredLines().Select(l => Path.GetDirectoryName(l.Split('\t')[0])).FirstOrDefault();
+            if (addinDir != null && AppDomain.CurrentDomain.IsDefaultAppDomain()) {
+                var setup = new AppDomainSetup { ApplicationBase = addinDir, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+                return AppDomain.CreateDomain("Add-ins", null, setup).ExecuteAssembly(Assembly.GetExecutingAssembly().Location, args);
+            }
             int version = 16;
             int i = Array.IndexOf(args, "--version");
             if (i >= 0 && i + 1 < args.Length) version = int.Parse(args[i + 1]);
