@@ -18,14 +18,20 @@ public sealed class JiraStandIn : IDisposable {
     readonly Process process;
     public string Url { get; }
 
+    public static string Root {
+        get {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "outlook2jira.slnx"))) root = Path.GetDirectoryName(root);
+            return root;
+        }
+    }
+
     public JiraStandIn() {
-        string root = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "outlook2jira.slnx"))) root = Path.GetDirectoryName(root);
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
-        string stub = Path.Combine(root, "stubs", "jira");
+        string stub = Path.Combine(Root, "stubs", "jira");
         process = Process.Start(new ProcessStartInfo("python3", $"\"{stub}/jira_stub.py\" --http {port} --data \"{stub}/data.json\"") {
             UseShellExecute = false, RedirectStandardOutput = true });
         process.StandardOutput.ReadLine(); // "ready"
@@ -229,5 +235,28 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) FormDriver.Click(profiles, "buttonSettings_Click");
         Assert.Contains("The JEMH profiles could not be read", FormDriver.Messages.Last());
         Assert.Null(shown);
+    }
+
+    [Fact]
+    public void LoggingWritesTheLogFileThatShowLogFileOpensAndWithoutAFileSaysSo() {
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(JiraStandIn.Root, "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        AddServer("Server", jemh: true);
+        settings.setJEMHDefaultProfileId("1", 0);
+        settings.setLogging(true);
+        using (FormDriver.Answer()) Click(0, "Forward to JEMH");
+        var profiles = new ConfigProfiles();
+        profiles.Show();
+        using (FormDriver.Answer()) FormDriver.Click(profiles, "buttonShowLogfile_Click");
+        string logfile = FormDriver.Messages.Last().Split(' ').First(w => w.EndsWith(".log"));
+        Assert.Contains("Forwarded mail 'Printer is broken'", File.ReadAllText(logfile));
+        string opened = Path.Combine(home, "opened.txt"); // written by the notepad.exe stand-in, which runs on its own
+        for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+        Assert.Contains("notepad.exe " + logfile, File.ReadAllText(opened));
+        File.Delete(logfile);
+        settings.setLogging(false);
+        using (FormDriver.Answer()) Click(0, "Forward to JEMH");
+        Assert.False(File.Exists(logfile));
+        using (FormDriver.Answer()) FormDriver.Click(profiles, "buttonShowLogfile_Click");
+        Assert.Contains("No log file found", FormDriver.Messages.Last());
     }
 }
