@@ -147,7 +147,7 @@ namespace outlook2jira.RemoteClient {
             var client = new RestClient(url) { Authenticator = auth, Proxy = proxy() };
             IRestResponse response = client.Execute(request);
             if (_userProperties.isLogging() && _userProperties.isDebug()) {
-                _logger.Debug("{0} {1}{2} -> {3} {4}", request.Method, url, request.Resource, (int)response.StatusCode, response.Content);
+                _logger.Debug("{0} {1} -> {2} {3}", request.Method, client.BuildUri(request), (int)response.StatusCode, response.Content);
             }
             if (response.ErrorException != null) {
                 throw new Exception(response.ErrorMessage, response.ErrorException);
