@@ -96,6 +96,17 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
 
     static T Open<T>() where T : Form { return System.Windows.Forms.Application.OpenForms.OfType<T>().Last(); }
 
+    static string IssueKeyInLastMessage(string project) {
+        return FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith(project + "-"));
+    }
+
+    /// <summary>The modal dialog (not a message box) that click showed, closed right away; null if none.</summary>
+    static Form DialogShownBy(Action click) {
+        Form shown = null;
+        using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) click();
+        return shown;
+    }
+
     [Fact]
     public void StartShowsTheControlsAndTheVisibilityRulesFollowTheProfiles() {
         Assert.Contains("Create issue", host.RibbonItems.Select(i => i.Text));
@@ -135,7 +146,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         Assert.Contains("Please enter a summary.", FormDriver.Messages.Last());
         summary.Text = "Printer is broken";
         using (FormDriver.Answer()) FormDriver.Click(create, "buttonCreate_Click");
-        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("SUP-"));
+        string key = IssueKeyInLastMessage("SUP");
         Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
     }
 
@@ -191,7 +202,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         settings.setJEMHDefaultProfileId("1", 0);
         new outlook2jira.RemoteClient.JiraRestClient("o2j", 0).CreateIssue("SUP", "1", "Existing", ""); // SUP-1 exists from here on
         using (FormDriver.Answer()) Click(0, "Forward to JEMH");
-        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("SUP-"));
+        string key = IssueKeyInLastMessage("SUP");
         Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
         using (FormDriver.Answer()) Click(1, "Forward to JEMH");
         Assert.Contains("Comment added to SUP-1", FormDriver.Messages.Last());
@@ -205,11 +216,10 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
             // clicked after the tick, so that the timer answers the result's message box
             f.BeginInvoke((Action)FormDriver.All(f).OfType<Button>().First(b => b.Text == "Forward").PerformClick);
         })) Click(0, "Forward to JEMH");
-        string key = FormDriver.Messages.Last().Split(' ').First(w => w.StartsWith("DEV-"));
+        string key = IssueKeyInLastMessage("DEV");
         Assert.Contains("\"summary\": \"Printer is broken\"", jira.Get("/rest/api/2/issue/" + key));
         settings.setJiraPassword("nope", 0);
-        Form shown = null;
-        using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) Click(0, "Forward to JEMH");
+        Form shown = DialogShownBy(() => Click(0, "Forward to JEMH"));
         Assert.Contains("The JEMH profiles could not be read", FormDriver.Messages.Last());
         Assert.Null(shown);
     }
@@ -231,8 +241,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         Assert.Equal("2", settings.getJEMHDefaultProfileId(0));
         var grid = FormDriver.Field<DataGridView>(profiles, "dataGridViewProfiles");
         grid.CurrentCell = grid.Rows[1].Cells[0];
-        Form shown = null;
-        using (FormDriver.Answer(handle: f => { shown = f; f.Close(); })) FormDriver.Click(profiles, "buttonSettings_Click");
+        Form shown = DialogShownBy(() => FormDriver.Click(profiles, "buttonSettings_Click"));
         Assert.Contains("The JEMH profiles could not be read", FormDriver.Messages.Last());
         Assert.Null(shown);
     }
