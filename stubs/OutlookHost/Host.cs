@@ -92,15 +92,17 @@ namespace OutlookHost {
 
         [STAThread]
         public static int Main(string[] args) {
-            if (args.Length >= 2 && (args[0] == "--register" || args[0] == "--unregister")) {
-                Register(args[1], args[0] == "--unregister");
-                return 0;
-            }
-            // as Add-in Express does, the add-ins run in an AppDomain based in the add-in's folder, where its NLog.config lies
-            string addinDir = ADXAddinModule.RegisteredLines().Select(l => Path.GetDirectoryName(l.Split('\t')[0])).FirstOrDefault();
+            bool register = args.Length >= 2 && (args[0] == "--register" || args[0] == "--unregister");
+            // as Add-in Express does, the add-ins run (and register) in an AppDomain based in the add-in's folder, where its NLog.config and dependencies lie
+            string addinDir = register ? Path.GetDirectoryName(Path.GetFullPath(args[1]))
+                : ADXAddinModule.RegisteredLines().Select(l => Path.GetDirectoryName(l.Split('\t')[0])).FirstOrDefault();
             if (addinDir != null && AppDomain.CurrentDomain.IsDefaultAppDomain()) {
                 var setup = new AppDomainSetup { ApplicationBase = addinDir, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
                 return AppDomain.CreateDomain("Add-ins", null, setup).ExecuteAssembly(Assembly.GetExecutingAssembly().Location, args);
+            }
+            if (register) {
+                Register(args[1], args[0] == "--unregister");
+                return 0;
             }
             int version = 16;
             int i = Array.IndexOf(args, "--version");
