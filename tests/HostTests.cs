@@ -94,6 +94,12 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         host.RibbonItems.First(i => i.Text == caption).PerformClick();
     }
 
+    /// <summary>The buttons of the backstage view: File, its tabs, their items.</summary>
+    ToolStripItem[] BackstageItems() {
+        return host.MainMenu.Items.Cast<ToolStripMenuItem>().SelectMany(f => f.DropDownItems.Cast<ToolStripItem>())
+            .OfType<ToolStripMenuItem>().SelectMany(t => t.DropDownItems.Cast<ToolStripItem>()).ToArray();
+    }
+
     static T Open<T>() where T : Form { return System.Windows.Forms.Application.OpenForms.OfType<T>().Last(); }
 
     static string IssueKeyInLastMessage(string project) {
@@ -110,8 +116,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
     [Fact]
     public void StartShowsTheControlsAndTheVisibilityRulesFollowTheProfiles() {
         Assert.Contains("Create issue", host.RibbonItems.Select(i => i.Text));
-        Assert.Contains("Connection settings", host.MainMenu.Items.Cast<ToolStripMenuItem>().SelectMany(f => f.DropDownItems.Cast<ToolStripItem>())
-            .OfType<ToolStripMenuItem>().SelectMany(t => t.DropDownItems.Cast<ToolStripItem>()).Select(i => i.Text));
+        Assert.Contains("Connection settings", BackstageItems().Select(i => i.Text));
         AddServer("One");
         Assert.Equal(new[] { "Create Jira issue", "Add as Jira comment" }, Visible(host.BuildContextMenu().Items));
         AddServer("Two", jemh: true);
@@ -124,6 +129,26 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
         Assert.Equal(new[] { "One", "Two", "Three" }, Visible(menu[0].DropDownItems));
         menu[2].ShowDropDown();
         Assert.Equal(new[] { "Two", "Three" }, Visible(menu[2].DropDownItems));
+    }
+
+    [Fact]
+    public void UnregisterAndRegisterThroughTheHostProgramChangeTheAddinList() {
+        // the host and the add-in each in their own build folder, as the start script runs them
+        string addin = Path.Combine(JiraStandIn.Root, "src", "bin", "Debug", "net48", "outlook2jira.dll");
+        foreach (var (command, listed) in new[] { ("--unregister", false), ("--register", true) }) {
+            var run = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(JiraStandIn.Root, "stubs", "OutlookHost", "bin", "Debug", "net48", "OutlookHost.exe")}\" {command} \"{addin}\"") { UseShellExecute = false });
+            run.WaitForExit();
+            Assert.Equal(0, run.ExitCode);
+            Assert.Equal(listed ? new[] { addin + "\t" + typeof(Outlook2Jira).FullName } : new string[0], File.ReadAllLines(Path.Combine(home, "addins.txt")));
+        }
+    }
+
+    [Fact]
+    public void AboutFromTheBackstageViewShowsNameAndVersion() {
+        BackstageItems().First(i => i.Enabled && i.Text == "About").PerformClick(); // the group's caption "About" is a disabled label
+        string text = string.Join(" ", FormDriver.All(Open<AboutO2J>()).Select(c => c.Text));
+        Assert.Contains("outlook2jira", text);
+        Assert.Contains(typeof(Outlook2Jira).Assembly.GetName().Version.ToString(), text);
     }
 
     [Fact]
