@@ -139,7 +139,7 @@ public class HostTests : IClassFixture<JiraStandIn>, IDisposable {
             var run = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(JiraStandIn.Root, "stubs", "OutlookHost", "bin", "Debug", "net48", "OutlookHost.exe")}\" {command} \"{addin}\"") { UseShellExecute = false });
             run.WaitForExit();
             Assert.Equal(0, run.ExitCode);
-            Assert.Equal(listed ? new[] { addin + "\t" + typeof(Outlook2Jira).FullName } : new string[0], File.ReadAllLines(Path.Combine(home, "addins.txt")));
+            Assert.Equal(listed ? new[] { addin + "\t" + typeof(Outlook2Jira).FullName } : new string[0], AddinExpress.MSO.ADXAddinModule.RegisteredLines());
         }
     }
 
