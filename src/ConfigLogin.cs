@@ -237,14 +237,14 @@ namespace outlook2jira {
                 jiraDeploymentType = comboBoxDeploymentType.SelectedValue.ToString().Equals(Constants.COMBOBOX_ITEM_CLOUD) ? Constants.DEPLOYMENT_TYPE_CLOUD : Constants.DEPLOYMENT_TYPE_SERVER;
             }
             if (_index == -1) {
-                // A new profile stores login and password as ASCII bytes passed through
+                // A new profile stores login and password as UTF-8 bytes passed through
                 // `TextUtils.Protect` and Base64-encoded. The token is stored only when token auth
                 // is on and is otherwise empty.
-                string username = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.ASCII.GetBytes(textBoxUsername.Text.Trim())));
-                string password = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.ASCII.GetBytes(textBoxPassword.Text.Trim())));
+                string username = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxUsername.Text.Trim())));
+                string password = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxPassword.Text.Trim())));
                 string apiToken = string.Empty;
                 if (checkBoxAccessToken.Checked) {
-                    apiToken = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.ASCII.GetBytes(textBoxApiToken.Text.Trim())));
+                    apiToken = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxApiToken.Text.Trim())));
                 }
                 Server server = new Server {
                     Name = textBoxProfileName.Text,
@@ -260,7 +260,6 @@ namespace outlook2jira {
                     DeploymentType = jiraDeploymentType
                 };
                 _userProperties.Servers.Add(server);
-                _updateDatagridView();
             } else {
                 _userProperties.setProfileName(textBoxProfileName.Text, _index);
                 _userProperties.setJiraUrl(jiraUrl, _index);
@@ -289,7 +288,7 @@ namespace outlook2jira {
 
             // Persists the settings for both the add and the edit branch.
             _userProperties.Save();
-            _updateDatagridView();
+            _updateDatagridView?.Invoke();
             closeWindow();
         }
 

@@ -573,7 +573,7 @@ namespace outlook2jira
 
         /// <summary>
         /// Checks only custom mode. Address and port must both be blank or both be filled, and a
-        /// filled port must parse as an integer from 1 to 65534; for example, port "8080" passes,
+        /// filled port must parse as an integer from 1 to 65535; for example, port "8080" passes,
         /// while "abc", "0" or an address without a port show an error.
         /// </summary>
         private bool isProxySettingOk()
@@ -591,7 +591,7 @@ namespace outlook2jira
                 {
                     if (
                         !Int32.TryParse(textBoxProxyPort.Text.Trim(), out int port) ||
-                        port <= 0 || port >= 65535)
+                        port <= 0 || port > 65535)
                     {
                         MessageBox.Show(_resMan.GetString("proxyPortHasToBeANumber"), "Proxy", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;

@@ -871,14 +871,14 @@ namespace outlook2jira {
             Microsoft.Office.Interop.Outlook.MailItem item = O2JUtils.GetMailItemFromContext(context);
             if (item != null) {
                 if (isConnectionSettingComplete(index)) {
-                    if (_formCreateIssueDialog == null || _formCreateIssueDialog.IsDisposed) {
-                        _formCreateIssueDialog = new CreateIssueDialog(item, index);
-                    }
+                    _formCreateIssueDialog = new CreateIssueDialog(item, index);
                     _formCreateIssueDialog.Show();
                     _formCreateIssueDialog.BringToFront();
                     _formCreateIssueDialog.Disposed += delegate (object sender, EventArgs args) { 
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
                     };
+                } else {
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
                 }
             }
         }
@@ -887,14 +887,14 @@ namespace outlook2jira {
             Microsoft.Office.Interop.Outlook.MailItem item = O2JUtils.GetMailItemFromContext(context);
             if (item != null) {
                 if (isConnectionSettingComplete(index)) {
-                    if (_formAddCommentDialog == null || _formAddCommentDialog.IsDisposed) {
-                        _formAddCommentDialog = new AddCommentDialog(item, index);
-                    }
+                    _formAddCommentDialog = new AddCommentDialog(item, index);
                     _formAddCommentDialog.Show();
                     _formAddCommentDialog.BringToFront();
                     _formAddCommentDialog.Disposed += delegate (object sender, EventArgs args) {
                         System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
                     };
+                } else {
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
                 }
             }
         }
@@ -902,20 +902,23 @@ namespace outlook2jira {
         private void ForwardMailToJEMH(object context, int index) {
             Microsoft.Office.Interop.Outlook.MailItem item = O2JUtils.GetMailItemFromContext(context);
             if (item != null) {
-                if (isConnectionSettingComplete(index)) {
+                try {
+                    if (isConnectionSettingComplete(index)) {
              
-                    String jemhDefaultProfileId = _userProperties.getJEMHDefaultProfileId(index);
-                    if (String.IsNullOrEmpty(jemhDefaultProfileId)) {
-                        // show dialog to select jemhProfile and forward mail to selected profile id
-                        SelectJEMHProfile sjp = new SelectJEMHProfile(item, index);
-                        if (!sjp.IsDisposed && sjp._jemhProfiles != null && sjp._jemhProfiles.Count > 0) {
-                            sjp.ShowDialog();
+                        String jemhDefaultProfileId = _userProperties.getJEMHDefaultProfileId(index);
+                        if (String.IsNullOrEmpty(jemhDefaultProfileId)) {
+                            // show dialog to select jemhProfile and forward mail to selected profile id
+                            SelectJEMHProfile sjp = new SelectJEMHProfile(item, index);
+                            if (!sjp.IsDisposed && sjp._jemhProfiles != null && sjp._jemhProfiles.Count > 0) {
+                                sjp.ShowDialog();
+                            }
+                        }
+                        else {
+                            // forward mail to default jemh profile
+                            O2JUtils.forwardMailToJEMH(item, jemhDefaultProfileId, index);
                         }
                     }
-                    else {
-                        // forward mail to default jemh profile
-                        O2JUtils.forwardMailToJEMH(item, jemhDefaultProfileId, index);
-                    }
+                } finally {
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
                 }
             }

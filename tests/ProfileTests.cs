@@ -36,13 +36,18 @@ public class ProfileTests {
         using (var profiles = new ConfigProfiles()) {
             profiles.Show();
             foreach (var name in new[] { "Server", "Data Center" }) {
-                using (FormDriver.Answer(handle: f => { Fill(f, name, "http://localhost:8080/", "alice", name == "Server" ? "" : "pat-alice-1", false); FormDriver.Click(f, "buttonSave_Click"); }))
+                using (FormDriver.Answer(handle: f => {
+                    Fill(f, name, "http://localhost:8080/", "alice", name == "Server" ? "" : "pat-alice-1", false);
+                    FormDriver.Field<TextBox>(f, "textBoxPassword").Text = "p\u00e4sswort"; // not ASCII
+                    FormDriver.Click(f, "buttonSave_Click");
+                }))
                     FormDriver.Click(profiles, "buttonNew_Click");
             }
             Assert.Equal(new[] { "Server", "Data Center" }, Reloaded());
             Assert.True(settings.isTokenAuth(1));
             Assert.Equal("pat-alice-1", settings.getJiraApiToken(1));
             Assert.Equal("http://localhost:8080", settings.getJiraUrl(0));
+            Assert.Equal("p\u00e4sswort", settings.getJiraPassword(0));
 
             var grid = FormDriver.Field<DataGridView>(profiles, "dataGridViewProfiles");
             grid.CurrentCell = grid.Rows[1].Cells[0];

@@ -60,11 +60,11 @@ namespace outlook2jira.Settings {
         }
 
         private static string protect(string text) {
-            return Convert.ToBase64String(TextUtils.Protect(Encoding.ASCII.GetBytes(text ?? "")));
+            return Convert.ToBase64String(TextUtils.Protect(Encoding.UTF8.GetBytes(text ?? "")));
         }
 
         private static string unprotect(string stored) {
-            return string.IsNullOrEmpty(stored) ? "" : Encoding.ASCII.GetString(TextUtils.Unprotect(Convert.FromBase64String(stored)));
+            return string.IsNullOrEmpty(stored) ? "" : Encoding.UTF8.GetString(TextUtils.Unprotect(Convert.FromBase64String(stored)));
         }
 
         public string getProfileName(int index) { return Servers[index].Name; }
