@@ -152,21 +152,21 @@ namespace outlook2jira {
             try {
                 IJiraRemoteClient mRestClient = new JiraRestClient(true, textBoxJiraUrl.Text.Trim());
                 string token;
-                bool isDataCenter = false;
-                // `isDataCenter` is true only for token auth with Server/Data Center selected.
+                bool isTokenAuth = false;
+                // `isTokenAuth` is true only for a personal access token with Server/Data Center selected.
                 // Cloud with a token and password login both pass false.
                 if (checkBoxAccessToken.Checked) {
                     token = textBoxApiToken.Text.Trim();
                     if (comboBoxDeploymentType.SelectedValue.ToString().Equals(Constants.COMBOBOX_ITEM_SERVER_DATACENTER)) {
-                        isDataCenter = true;
+                        isTokenAuth = true;
                     }
                 } else {
                     token = textBoxPassword.Text.Trim();
                 }
                 // The user lookup runs first. If it throws, `GetServerInfo` is skipped,
                 // `_serverInfo` stays null and only the failure box appears.
-                jiraUser = mRestClient.GetMyself(textBoxUsername.Text.Trim(), token, textBoxJiraUrl.Text.Trim(), isDataCenter);
-                _serverInfo = mRestClient.GetServerInfo(textBoxUsername.Text.Trim(), token, textBoxJiraUrl.Text.Trim(), isDataCenter);
+                jiraUser = mRestClient.GetMyself(textBoxUsername.Text.Trim(), token, textBoxJiraUrl.Text.Trim(), isTokenAuth);
+                _serverInfo = mRestClient.GetServerInfo(textBoxUsername.Text.Trim(), token, textBoxJiraUrl.Text.Trim(), isTokenAuth);
                 // Reached only when both calls succeed, so a passing test always enables Save.
                 buttonSave.Enabled = true;
             } catch (Exception ex) {

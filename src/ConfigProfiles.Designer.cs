@@ -114,7 +114,7 @@ namespace outlook2jira
             this.dataGridViewProfiles.RowTemplate.Height = 39;
             this.dataGridViewProfiles.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewProfiles.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewProfiles_CellDoubleClick);
-            this.dataGridViewProfiles.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dataGridViewProfiles.SelectionChanged += new System.EventHandler(this.dataGridViewProfiles_SelectionChanged);
             // 
             // tabControlProfiles
             // 

@@ -433,7 +433,7 @@ namespace outlook2jira
         /// Keeps the detail panel in step with the selected profile, including selection changes
         /// caused by rebinding the grid.
         /// </summary>
-        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        private void dataGridViewProfiles_SelectionChanged(object sender, EventArgs e)
         {
             PopulateServerInfo();
         }

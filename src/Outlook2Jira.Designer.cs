@@ -226,7 +226,7 @@ namespace outlook2jira {
             this.adxRibbonButtonContextCreateIssue.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxRibbonButtonContextCreateIssue.Ribbons = ((AddinExpress.MSO.ADXRibbons)(17930243L));
             this.adxRibbonButtonContextCreateIssue.OnClick += new AddinExpress.MSO.ADXRibbonOnAction_EventHandler(this.CreateJiraIssue_OnClick);
-            this.adxRibbonButtonContextCreateIssue.PropertyChanging += new AddinExpress.MSO.ADXRibbonPropertyChanging_EventHandler(this.adxRibbonButtonExplorerCreateIssue_PropertyChanging);
+            this.adxRibbonButtonContextCreateIssue.PropertyChanging += new AddinExpress.MSO.ADXRibbonPropertyChanging_EventHandler(this.adxRibbonButtonContextCreateIssue_PropertyChanging);
             // 
             // adxRibbonMenuDynamicCreateIssue
             // 
@@ -405,7 +405,7 @@ namespace outlook2jira {
             this.adxBackstageRegularButtonConnection.ImageList = this.o2jImages_2020_128;
             this.adxBackstageRegularButtonConnection.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxBackstageRegularButtonConnection.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookMailRead | AddinExpress.MSO.ADXRibbons.msrOutlookMailCompose | AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
-            this.adxBackstageRegularButtonConnection.OnClick += new AddinExpress.MSO.ADXRibbonOnClick_EventHandler(this.adxBackstageRegularButton2_OnClick);
+            this.adxBackstageRegularButtonConnection.OnClick += new AddinExpress.MSO.ADXRibbonOnClick_EventHandler(this.adxBackstageRegularButtonConnection_OnClick);
             // 
             // o2jImages_2020_128
             // 
@@ -437,7 +437,7 @@ namespace outlook2jira {
             this.adxBackstageRegularButtonDocumentation.ImageList = this.o2jImages_2020_128;
             this.adxBackstageRegularButtonDocumentation.ImageTransparentColor = System.Drawing.Color.Transparent;
             this.adxBackstageRegularButtonDocumentation.Ribbons = AddinExpress.MSO.ADXRibbons.msrOutlookMailRead | AddinExpress.MSO.ADXRibbons.msrOutlookMailCompose | AddinExpress.MSO.ADXRibbons.msrOutlookExplorer;
-            this.adxBackstageRegularButtonDocumentation.OnClick += new AddinExpress.MSO.ADXRibbonOnClick_EventHandler(this.adxBackstageRegularButton3_OnClick);
+            this.adxBackstageRegularButtonDocumentation.OnClick += new AddinExpress.MSO.ADXRibbonOnClick_EventHandler(this.adxBackstageRegularButtonDocumentation_OnClick);
             // 
             // adxBackstageLabelControl2
             // 
@@ -700,7 +700,7 @@ namespace outlook2jira {
             adxContextMenu.ContextMenuNames.Add("Outlook.Mail.Compose.ContextMenuText");
         }
 
-        private void adxRibbonButtonExplorerCreateIssue_PropertyChanging(object sender, ADXRibbonPropertyChangingEventArgs e) {
+        private void adxRibbonButtonContextCreateIssue_PropertyChanging(object sender, ADXRibbonPropertyChangingEventArgs e) {
             try {
                 if (_userProperties.Servers.Count > 1) {
                     adxRibbonButtonContextCreateIssue.Visible = false;
@@ -761,7 +761,7 @@ namespace outlook2jira {
             aboutForm.ShowDialog();
         }
 
-        private void adxBackstageRegularButton2_OnClick(object sender, IRibbonControl control) {
+        private void adxBackstageRegularButtonConnection_OnClick(object sender, IRibbonControl control) {
             if (_formConfigProfiles == null || _formConfigProfiles.IsDisposed) {
                 _formConfigProfiles = new ConfigProfiles();
             }
@@ -769,7 +769,7 @@ namespace outlook2jira {
             _formConfigProfiles.BringToFront();
         }
        
-        private void adxBackstageRegularButton3_OnClick(object sender, IRibbonControl control) {
+        private void adxBackstageRegularButtonDocumentation_OnClick(object sender, IRibbonControl control) {
             System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://documentation.example"));
         }
 
