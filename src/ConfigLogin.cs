@@ -237,14 +237,13 @@ namespace outlook2jira {
                 jiraDeploymentType = comboBoxDeploymentType.SelectedValue.ToString().Equals(Constants.COMBOBOX_ITEM_CLOUD) ? Constants.DEPLOYMENT_TYPE_CLOUD : Constants.DEPLOYMENT_TYPE_SERVER;
             }
             if (_index == -1) {
-                // A new profile stores login and password as UTF-8 bytes passed through
-                // `TextUtils.Protect` and Base64-encoded. The token is stored only when token auth
-                // is on and is otherwise empty.
-                string username = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxUsername.Text.Trim())));
-                string password = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxPassword.Text.Trim())));
+                // A new profile stores login and password protected as the settings' setters store
+                // them. The token is stored only when token auth is on and is otherwise empty.
+                string username = O2JSettings.protect(textBoxUsername.Text.Trim());
+                string password = O2JSettings.protect(textBoxPassword.Text.Trim());
                 string apiToken = string.Empty;
                 if (checkBoxAccessToken.Checked) {
-                    apiToken = Convert.ToBase64String(TextUtils.Protect(System.Text.Encoding.UTF8.GetBytes(textBoxApiToken.Text.Trim())));
+                    apiToken = O2JSettings.protect(textBoxApiToken.Text.Trim());
                 }
                 Server server = new Server {
                     Name = textBoxProfileName.Text,

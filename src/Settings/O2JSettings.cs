@@ -59,7 +59,7 @@ namespace outlook2jira.Settings {
             JsonConvert.PopulateObject(json, this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
         }
 
-        private static string protect(string text) {
+        internal static string protect(string text) {
             return Convert.ToBase64String(TextUtils.Protect(Encoding.UTF8.GetBytes(text ?? "")));
         }
 
